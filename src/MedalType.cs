@@ -1,0 +1,6 @@
+/// <summary>
+/// The kinds of medal
+/// </summary>
+public enum MedalType
+{
+}
