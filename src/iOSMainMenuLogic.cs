@@ -20,9 +20,9 @@ public class iOSMainMenuLogic : MonoBehaviour
 
 	private void Awake()
 	{
-		bool flag = (UnityEngine.Application.platform == RuntimePlatform.IPhonePlayer) || (UnityEngine.Application.platform == RuntimePlatform.OSXPlayer);
-		UnityEngine.Debug.Log("IOS is " + flag);
-		if (!flag)
+		bool isIOS = (UnityEngine.Application.platform == RuntimePlatform.IPhonePlayer) || (UnityEngine.Application.platform == RuntimePlatform.OSXPlayer);
+		UnityEngine.Debug.Log("IOS is " + isIOS);
+		if (!isIOS)
 		{
 			return;
 		}
